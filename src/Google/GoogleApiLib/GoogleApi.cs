@@ -1,0 +1,7 @@
+namespace GoogleApiLib {
+    public abstract class GoogleApi {
+
+        public string ApiKey;
+        protected string UrlBase;
+    }
+}

@@ -1,0 +1,6 @@
+namespace GoogleApiLib {
+    public class Location {
+
+        public double lat, lng;
+    }
+}
