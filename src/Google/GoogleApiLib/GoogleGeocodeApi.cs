@@ -16,7 +16,7 @@ namespace GoogleApiLib {
         }
 
         public void SetLocation() {
-            UrlBase = "https://maps.googleapis.com/maps/api/geocode/json?address=";
+            UrlBase = Host + "/maps/api/geocode/json?address=";
             using (var wb = new System.Net.WebClient()) {
 
                 
@@ -42,7 +42,7 @@ namespace GoogleApiLib {
         }
 
         public void SetAddress() {
-            UrlBase = string.Format("https://maps.googleapis.com/maps/api/geocode/json?latlng={0},{1}&key={2}",Location.lat.ToString().Replace(",","."), Location.lng.ToString().Replace(",", "."),ApiKey);
+            UrlBase = Host + string.Format("/maps/api/geocode/json?latlng={0},{1}&key={2}",Location.lat.ToString().Replace(",","."), Location.lng.ToString().Replace(",", "."),ApiKey);
 
             using (var wb = new System.Net.WebClient()) {
                 string response = wb.DownloadString(UrlBase);
