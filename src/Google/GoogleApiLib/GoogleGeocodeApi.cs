@@ -36,8 +36,7 @@ namespace GoogleApiLib {
 
                 var result = jsonObject as GoogleGeocodeObject;
                 if (result.results.Any())
-
-                this.Location = result.results[0].geometry.location;
+                    this.Location = result.results[0].geometry.location;
             }
         }
 
